@@ -458,7 +458,7 @@ namespace TDView
             if (File.Exists(readPath))
             {
                 FileInfo fi = new FileInfo(readPath);
-                StreamReader sr = fi.OpenText();
+                StreamReader sr = new StreamReader(fi.OpenRead(), Encoding.GetEncoding("Shift_JIS"));
 
                 string line;    //  ファイル入力文字列
                 string[] buf;   //  入力文字列格納配列
