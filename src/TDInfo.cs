@@ -720,14 +720,16 @@ namespace TDView
             this.holdStrokeVar = 0.0;
             this.holdStrokeStaDev = 0.0;
 
-            // countData counts checked points where load or stroke is valid; one shared divisor is
-            // used for both signals even when only one of them is valid at a point.
+            // countData counts checked points where load or stroke is valid; each signal's mean and
+            // variance divide by its own count of valid values.
             int countData = 0;//レンジ内測定数
+            int countLoad = 0;//荷重有効数
+            int countStroke = 0;//変位有効数
             // Starts at holdDataSize so that, if no checked point has a valid value, the later
             // loops from startIndex + 1 run zero times.
             int startIndex = this.holdDataSize;//測定開始ポイント
             // Seeds max, min and mean from the first checked point holding a valid load or stroke,
-            // then stops scanning.
+            // then stops scanning. A signal not valid there is seeded by its first valid value below.
             for (int i = 0; i < this.holdDataSize; i++)
             {
                 //レンジ内のみ演算
@@ -738,12 +740,14 @@ namespace TDView
                         this.holdLoadMax = this.holdLoadData[i];
                         this.holdLoadMin = this.holdLoadData[i];
                         this.holdLoadMean = this.holdLoadData[i];
+                        countLoad++;
                     }
                     if (this.holdStrokeData[i] != ILLEGAL_VALUE)
                     {
                         this.holdStrokeMax = this.holdStrokeData[i];
                         this.holdStrokeMin = this.holdStrokeData[i];
                         this.holdStrokeMean = this.holdStrokeData[i];
+                        countStroke++;
                     }
 
 
@@ -770,7 +774,12 @@ namespace TDView
                 {
                     if (this.holdLoadData[i] != ILLEGAL_VALUE)
                     {
-                        if (this.holdLoadMax < this.holdLoadData[i])
+                        if (countLoad == 0)
+                        {
+                            this.holdLoadMax = this.holdLoadData[i];
+                            this.holdLoadMin = this.holdLoadData[i];
+                        }
+                        else if (this.holdLoadMax < this.holdLoadData[i])
                         {
                             this.holdLoadMax = this.holdLoadData[i];
                         }
@@ -779,10 +788,16 @@ namespace TDView
                             this.holdLoadMin = this.holdLoadData[i];
                         }
                         this.holdLoadMean += this.holdLoadData[i];
+                        countLoad++;
                     }
                     if (this.holdStrokeData[i] != ILLEGAL_VALUE)
                     {
-                        if (this.holdStrokeMax < this.holdStrokeData[i])
+                        if (countStroke == 0)
+                        {
+                            this.holdStrokeMax = this.holdStrokeData[i];
+                            this.holdStrokeMin = this.holdStrokeData[i];
+                        }
+                        else if (this.holdStrokeMax < this.holdStrokeData[i])
                         {
                             this.holdStrokeMax = this.holdStrokeData[i];
                         }
@@ -791,6 +806,7 @@ namespace TDView
                             this.holdStrokeMin = this.holdStrokeData[i];
                         }
                         this.holdStrokeMean += this.holdStrokeData[i];
+                        countStroke++;
                     }
                     this.judgmentSize[judgmentResult[i]]++;
                     if (this.holdLoadData[i] != ILLEGAL_VALUE || this.holdStrokeData[i] != ILLEGAL_VALUE)
@@ -807,8 +823,14 @@ namespace TDView
             }
 
             // Example: checked loads 2, 4, 6 give a mean of 12 / 3 = 4.
-            this.holdLoadMean /= countData;
-            this.holdStrokeMean /= countData;
+            if (countLoad > 0)
+            {
+                this.holdLoadMean /= countLoad;
+            }
+            if (countStroke > 0)
+            {
+                this.holdStrokeMean /= countStroke;
+            }
 
 
             // The seed point starts the sum of squared deviations. It was not counted in the loop
@@ -840,13 +862,16 @@ namespace TDView
             // Sample variance divides by n - 1. Example: for 2, 4, 6 the squared deviations total
             // 8, so the variance is 8 / 2 = 4 and the standard deviation is 2. With one point, the
             // variance keeps the raw sum (0) and the standard deviation stays 0.
-            if (countData > 1)
+            if (countLoad > 1)
             {
-                this.holdLoadVar /= (countData - 1);
+                this.holdLoadVar /= (countLoad - 1);
                 this.holdLoadStaDev = Math.Pow(this.holdLoadVar, 0.5);
-                this.holdStrokeVar /= (countData - 1);
+            }
+            if (countStroke > 1)
+            {
+                this.holdStrokeVar /= (countStroke - 1);
                 this.holdStrokeStaDev = Math.Pow(this.holdStrokeVar, 0.5);
-            }            
+            }
         }
         /// <summary>
         /// 保持演算範囲をグラフ設定に反映
