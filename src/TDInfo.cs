@@ -74,7 +74,7 @@ namespace TDView
         private double holdStrokeMean = 0d;             //   変位平均
         private double holdStrokeVar = 0d;              //   変位分散
         private double holdStrokeStaDev = 0d;           //   変位標準偏差
-        private const double ILLEGAL_VALUE = 100000d;   //   計算不正値
+        internal const double ILLEGAL_VALUE = 100000d;  //   計算不正値
 
         //   標準設定
         //   SigmaV
@@ -566,6 +566,10 @@ namespace TDView
                     // An unparsable coefficient becomes (int)ILLEGAL_VALUE, that is 100000.
                     this.holdSigmaCoeff = StringToInt(line);        //  SigmaV係数
                 }
+                if ((line = sr.ReadLine()) != null)                 //  画面分割
+                {
+                    this.graphDiv = StringToInt(line);              //  画面分割
+                }
                 // The reader is closed only on the normal path; an exception above leaves it open.
                 sr.Close();
             }
@@ -683,6 +687,9 @@ namespace TDView
             sw.WriteLine(outLine);
             //------  SigmaV係数  ------
             outLine = holdSigmaCoeff.ToString();                    //  SigmaV係数
+            sw.WriteLine(outLine);
+            //------  画面分割  ------
+            outLine = graphDiv.ToString();                          //  画面分割
             sw.WriteLine(outLine);
             //  ファイルを閉じる
             sw.Close();
@@ -1030,10 +1037,10 @@ namespace TDView
                     }
                 }
 
-                // In auto mode the stroke extremes are written into the load signal slot (index
-                // 2), not the stroke slot.
-                this.graphSignalMin[2] = tempMin;
-                this.graphSignalMax[2] = tempMax;
+                // In auto mode the stroke extremes are written into the stroke signal slot (index
+                // 3).
+                this.graphSignalMin[3] = tempMin;
+                this.graphSignalMax[3] = tempMax;
 
                 // xData is true for the stroke-versus-load graph, where stroke is the horizontal
                 // axis.

@@ -20,6 +20,7 @@ namespace TDView.Tests
             saved.GraphType[1] = 6;
             saved.GraphSignalAuto[2] = true;
             saved.HoldSigmaCoeff = 5;
+            saved.GraphDiv = 0;
             saved.FolderOpenPath = Path.Combine(Path.GetTempPath(), "測定データ");
             saved.SaveDefaultSetting();
 
@@ -28,6 +29,7 @@ namespace TDView.Tests
             Assert.Equal(6, read.GraphType[1]);
             Assert.True(read.GraphSignalAuto[2]);
             Assert.Equal(5, read.HoldSigmaCoeff);
+            Assert.Equal(0, read.GraphDiv);
             Assert.Equal(saved.FolderOpenPath, read.FolderOpenPath);
         }
 
