@@ -414,12 +414,16 @@ namespace TDView
             this.tdInfo.GraphCursorXEnd = new Point(location.X, plot.Bottom);
             this.tdInfo.GraphCursorYStart = new Point(plot.Left, location.Y);
             this.tdInfo.GraphCursorYEnd = new Point(plot.Right, location.Y);
+            if (this.cursorPanelNo >= 0)
+            {
+                this.graphBoxes[this.cursorPanelNo].Invalidate();
+            }
             this.cursorPanelNo = panelNo;
+            this.graphBoxes[panelNo].Invalidate();
 
             double x = this.tdInfo.GraphXMin[panelNo] + (this.tdInfo.GraphXMax[panelNo] - this.tdInfo.GraphXMin[panelNo]) * (location.X - plot.Left) / plot.Width;
             double y = this.tdInfo.GraphYMin[panelNo] + (this.tdInfo.GraphYMax[panelNo] - this.tdInfo.GraphYMin[panelNo]) * (plot.Bottom - location.Y) / plot.Height;
             this.cursorStatusLabel.Text = "X: " + x.ToString("G5") + "  Y: " + y.ToString("G5");
-            this.panelGraph.Invalidate(true);
         }
     }
 }
