@@ -773,7 +773,8 @@ namespace TDView
             }
 
             // Continues after the seed point. Max and min are tested with else-if, which is enough
-            // because both start from the seed value.
+            // because both start from the seed value, or from the signal's first valid value when
+            // it had none at the seed point.
             for (int i = startIndex + 1; i < this.holdDataSize; i++)
             {
                 //レンジ内のみ演算
