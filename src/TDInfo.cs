@@ -50,18 +50,18 @@ namespace TDView
         //   グラフ設定
         private byte[] graphType = { 0,4, 5 };          //   グラフ（カウント/ピークホールド/時間/荷重/変位/変位X荷重）
         private double[] graphXMax = { 5000d,10.0, 10.0 };       //   時間Ｘ軸最大・最少値（グラフ毎に設定する）
-        private double[] graphXMin = new double[3];       //   時間Ｘ軸最大・最少値（グラフ毎に設定する）
+        private double[] graphXMin = new double[graphSize];       //   時間Ｘ軸最大・最少値（グラフ毎に設定する）
         private byte[] graphXDiv = { 10, 10, 10 };     //   時間Ｘ軸分割数（グラフ毎に設定する）
         private double[] graphYMax = { 100.0, 100.0, 100.0 };    //   時間Ｙ軸最大・最少値（グラフ毎に設定する）
-        private double[] graphYMin = new double[3];    //   時間Ｙ軸最大・最少値（グラフ毎に設定する）
+        private double[] graphYMin = new double[graphSize];    //   時間Ｙ軸最大・最少値（グラフ毎に設定する）
         private byte[] graphYDiv = { 10, 10, 10 };     //   時間Ｙ軸分割数（グラフ毎に設定する）
-        private bool[] graphRangeAdjust = new bool[3];  //   連動調整（グラフ毎に設定する）
+        private bool[] graphRangeAdjust = new bool[graphSize];  //   連動調整（グラフ毎に設定する）
 
         //   グラフ信号設定
         private double[] graphSignalMax = { 10d, 5000.0, 100.0, 100.0 };      //   各信号最大値（時間/カウント/荷重/変位）
-        private double[] graphSignalMin = new double[4];      //   各信号最小値（時間/カウント/荷重/変位）
+        private double[] graphSignalMin = new double[signalSize];      //   各信号最小値（時間/カウント/荷重/変位）
         private byte[] graphSignalDiv = { 10, 10, 10, 10 };    //   各信号分割数  （時間/カウント/荷重/変位）
-        private bool[] graphSignalAuto = new bool[4];  //   オート（時間/カウント/荷重/変位）
+        private bool[] graphSignalAuto = new bool[signalSize];  //   オート（時間/カウント/荷重/変位）
 
         //   保持演算設定
         private double holdLoadMax = 0d;                //   荷重最大値
