@@ -121,7 +121,7 @@ namespace TDView
             this.tdInfo.HoldCheckedData = adopted;
             this.tdInfo.HoldDataSize = size;
             this.tdInfo.HoldCheckedDataSize = size;
-            this.tdInfo.setSatisticsData();
+            this.tdInfo.setStatisticsData();
             this.showStatistics();
             this.panelGraph.Invalidate(true);
         }

@@ -22,7 +22,7 @@ namespace TDView
         private double[] strokeData = new double[dataSize];			// 変位波形データ
         private int rawDataSize;                                    // リード生波形データサイズ
         private byte rawDataChannel;                                // リード生波形チャンネルNo
-        private int rawDispleyIndex;                                // 表示生波形データ位置
+        private int rawDisplayIndex;                                // 表示生波形データ位置
         private int rawDataFilter = 1;                              // リード生波形表示データフィルタ
 
         //   保持データ
@@ -129,10 +129,10 @@ namespace TDView
             set { this.rawDataChannel = value; }
         }
 
-        public int RawDispleyIndex
+        public int RawDisplayIndex
         {
-            get { return this.rawDispleyIndex; }
-            set { this.rawDispleyIndex = value; }
+            get { return this.rawDisplayIndex; }
+            set { this.rawDisplayIndex = value; }
         }
 
         public int RawDataFilter
@@ -697,7 +697,7 @@ namespace TDView
         /// <summary>
         /// 保持データの統計値を算出する
         /// </summary>
-        public void setSatisticsData()
+        public void setStatisticsData()
         {
             // With no held data the previous statistics and judgment counts are left untouched
             // rather than reset to zero.

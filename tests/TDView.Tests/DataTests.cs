@@ -73,7 +73,7 @@ namespace TDView.Tests
             info.JudgmentResult = new byte[] { 1, 2, 1 };
             info.HoldCheckedData = new[] { true, false, true };
             info.HoldDataSize = 3;
-            info.setSatisticsData();
+            info.setStatisticsData();
 
             Assert.Equal(new[] { 6d, 2d, 4d, 8d }, new[] { info.HoldLoadMax, info.HoldLoadMin, info.HoldLoadMean, info.HoldLoadVar });
             Assert.Equal(new[] { 3d, 1d, 2d }, new[] { info.HoldStrokeMax, info.HoldStrokeMin, info.HoldStrokeMean });
